@@ -1,0 +1,106 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+
+
+public class ListControl : MonoBehaviour
+{
+    public List<Button> lstButton = new List<Button>();
+    public List<Sprite> gameIcon = new List<Sprite>();
+    public Sprite[] ArrayIcon;
+    public bool firstClick;
+    public bool secondClick;
+    public int firstIndex;
+    public int secondIndex;
+    private string firstName;
+    private string seconName;
+    void Awake() {
+        // Loads every sprite in the Resources folder named Icon; their order decides which icons
+        // pair up.
+        ArrayIcon = Resources.LoadAll<Sprite>("Icon");
+    }
+    // Start is called before the first frame update
+    void Start()
+    {
+        GetButton();
+        AddListener();
+        AddSprite();
+    }
+    private void AddSprite(){
+        int countButton = lstButton.Count;
+            int n = 0 ;
+        // The first half of the buttons takes icons from index 0, and the second half starts again
+        // at 0, so each icon appears twice. With 6 buttons that gives 0,1,2,0,1,2. ArrayIcon needs
+        // at least count minus count/2 sprites.
+        for(int j = 0 ; j < countButton ; j ++){
+            
+            if(j == countButton/2){
+                n = 0 ;
+            }
+            gameIcon.Add(ArrayIcon[n]);
+
+            n++;
+
+        } 
+
+    }
+     private void GetButton(){
+        GameObject[] objs = GameObject.FindGameObjectsWithTag("Item");
+        
+        for(int i =0 ; i < objs.Length ; i++){
+            lstButton.Add(objs[i].GetComponent<Button>());
+
+        }
+
+     }
+    private void AddListener(){
+       foreach( Button btn in lstButton){
+          btn.onClick.AddListener(doSomeThing);
+
+       }
+    }
+    private void doSomeThing(){
+        // Each button's name is parsed as its index into lstButton and gameIcon, so it must be an
+        // integer within both lists.
+        string name =EventSystem.current.currentSelectedGameObject.name;
+       
+        // The first tap records and reveals one icon, and the second tap compares. After both
+        // flags are set, further taps match neither branch.
+        if( firstClick == false){
+            firstClick = true;
+            firstIndex = int.Parse(EventSystem.current.currentSelectedGameObject.name);
+            firstName = gameIcon[firstIndex].name;
+            lstButton[firstIndex].image.sprite = gameIcon[firstIndex];
+
+            Debug.Log("fisrt name: " + firstName + " First Indeck : " + firstIndex );
+            
+        }
+        
+        else  if(secondClick == false ){
+            
+            secondClick = true ; 
+            secondIndex = int.Parse(EventSystem.current.currentSelectedGameObject.name);
+            seconName = gameIcon[secondIndex].name;
+            lstButton[secondIndex].image.sprite = gameIcon[secondIndex];
+
+            Debug.Log("second name: " + seconName + " second Indeck : " + secondIndex);
+
+            // Same sprite name on a different button counts as a match, so tapping one button
+            // twice does not.
+            if( firstName == seconName && firstIndex != secondIndex){
+                Debug.Log("hai hinh giong nhau" );
+            }
+            else {
+                Debug.Log("hai hinh khac nhau ...." );
+            }
+            
+        }
+
+
+    }
+    // Update is called once per frame
+    void Update()
+    {
+    }
+}
