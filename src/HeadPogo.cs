@@ -30,7 +30,7 @@ public class HeadPogo : MonoBehaviour
     {
         LandarexPlayerPogo.Instance.SetDieAnimation();
         LandarexPlayerPogo.Instance.ResetRotation();
-        // This wait has no code after it, so it delays nothing.
         yield return new WaitForSeconds(1);
+        KittyPogoControler.Instance.ShowHidePanelOver(true);
     }
 }
