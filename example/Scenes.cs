@@ -171,7 +171,7 @@ public static class Scenes
 
         var spawner = Add<Spawner>(Obj("Spawner", x: 9));
         spawner.pos = spawner.transform;
-        var knife = Obj("knife", tag: "die");
+        var knife = Obj("knife");
         Box(knife, 1, 0.3f, true);
         Add<knife>(knife);
         spawner.knife = Prefab(knife);
