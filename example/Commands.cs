@@ -96,6 +96,7 @@ public static class Commands
                 case Image i when i.sprite != null: line += " sprite=" + i.sprite.name; break;
                 case SpriteRenderer r when r.sprite != null: line += " sprite=" + r.sprite.name; break;
                 case Slider s: line += " value=" + s.value.ToString("0.##", CultureInfo.InvariantCulture); break;
+                case Collider2D: line += " at " + go.transform.position; break;
             }
         }
         Console.WriteLine(line);

@@ -129,11 +129,13 @@ public class GameManagere : MonoBehaviour
         // value.
         if (PlayerPrefs.GetInt("star") != 0)
         {
-            lbStar.text = PlayerPrefs.GetInt("star") + "";
+            star = PlayerPrefs.GetInt("star");
+            lbStar.text = star + "";
         }
         if (PlayerPrefs.GetInt("live") != 0)
         {
-            lbLive.text = PlayerPrefs.GetInt("live") + "";
+            live = PlayerPrefs.GetInt("live");
+            lbLive.text = live + "";
         }
         // A value of 1 means resume. The board is built first and then overwritten by the saved
         // state.

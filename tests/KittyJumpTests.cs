@@ -74,8 +74,9 @@ public class KittyJumpTests : TestBase
     {
         Start();
         while (!Shown("item(Clone)")) Run("call SpawnerItem.InitItem");
+        var treat = Obj("item(Clone)");
         Run("hit Player treat");
-        Assert.False(Shown("item(Clone)"));
+        Assert.True(treat == null);
         Assert.Equal("1", Text("txtScore"));
         while (!Shown("coin(Clone)")) Run("call SpawnerItem.InitItem");
         Run("hit Player coin(Clone)");

@@ -24,7 +24,7 @@ namespace UnityEngine
             if (d <= maxDistanceDelta || d == 0) return target;
             return current + (target - current) / d * maxDistanceDelta;
         }
-        public override string ToString() { return "(" + x.ToString("0.##") + ", " + y.ToString("0.##") + ")"; }
+        public override string ToString() { return "(" + x.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) + " " + y.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) + ")"; }
     }
 
     public struct Vector3

@@ -193,7 +193,7 @@ namespace UnityEngine
             }
         }
 
-        static bool IsPlain(Type t) { return t.IsClass && t != typeof(string) && !typeof(Object).IsAssignableFrom(t) && t.IsSerializable && !typeof(Delegate).IsAssignableFrom(t); }
+        static bool IsPlain(Type t) { return t.IsClass && !t.IsArray && t != typeof(string) && !typeof(Object).IsAssignableFrom(t) && t.IsSerializable && !typeof(Delegate).IsAssignableFrom(t); }
 
         /// <summary>Copies a value into a copied hierarchy: references inside it point at the copies.</summary>
         internal static object Remap(object v, Dictionary<Object, Object> map)
