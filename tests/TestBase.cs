@@ -8,9 +8,28 @@ using Xunit;
 /// <summary>Each test starts the game fresh at its menu, as the program does.</summary>
 public abstract class TestBase : IDisposable
 {
-    protected TestBase() { Game.Start(); }
+    readonly System.IO.StringWriter output = new System.IO.StringWriter();
+    readonly System.IO.TextWriter console = Console.Out;
 
-    public virtual void Dispose() { Assert.Empty(Engine.Exceptions); }
+    protected TestBase()
+    {
+        Console.SetOut(output);
+        Game.Start();
+    }
+
+    public virtual void Dispose()
+    {
+        Console.SetOut(console);
+        Assert.Empty(Engine.Exceptions);
+    }
+
+    /// <summary>What the game printed since the last call (logs, sounds, URLs, ads, scenes).</summary>
+    protected string Printed()
+    {
+        var s = output.ToString();
+        output.GetStringBuilder().Clear();
+        return s;
+    }
 
     protected static void Run(params string[] lines) { foreach (var l in lines) Commands.Run(l); }
 
