@@ -61,7 +61,8 @@ public class QuizTests : TestBase
     public void WrongAnswerEndsTheRunAndSendsTheStatistics()
     {
         PlayerPrefs.SetInt("HightScorekittyEnglish", 5);
-        Run(Right(), Wrong());
+        Run(Right());
+        Run(Wrong());
         Assert.True(quiz.PanelOver.activeSelf);
         Assert.Equal("GAME OVER", quiz.txtOver.text);
         Assert.Equal(0, Time.timeScale);
@@ -86,7 +87,9 @@ public class QuizTests : TestBase
     [Fact]
     public void RetryStartsAFreshPassAndMenuLeaves()
     {
-        Run(Right(), Right(), Wrong(), "call QuickEnglishGameControler.btnTryGame");
+        Run(Right());
+        Run(Wrong());
+        Run("call QuickEnglishGameControler.btnTryGame");
         Assert.Equal("0", quiz.txtScore.text);
         Assert.Single(quiz.lstSave);
         Assert.False(quiz.PanelOver.activeSelf);
