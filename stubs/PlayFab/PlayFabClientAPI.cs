@@ -143,6 +143,9 @@ namespace PlayFab.Json
 
     public static class JsonWrapper
     {
-        public static string SerializeObject(object obj) { return System.Text.Json.JsonSerializer.Serialize(obj); }
+        public static string SerializeObject(object obj)
+        {
+            return System.Text.Json.JsonSerializer.Serialize(obj, new System.Text.Json.JsonSerializerOptions { Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping });
+        }
     }
 }
