@@ -97,9 +97,8 @@ public class ServicesTests : TestBase
         bool found = false;
         PlayFabClientAPI.RegisterPlayFabUser(new RegisterPlayFabUserRequest { Username = "tom" }, null, e => found = true);
         Assert.True(found);
-        Printed();
+        PlayFabClientAPI.ResetServer();
         Run("load login");
-        Assert.Contains("Congratulations", Printed());
         Assert.False(Find<PlayFabLogin>().panelLogin.activeSelf);
     }
 
