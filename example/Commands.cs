@@ -28,8 +28,8 @@ public static class Commands
                 else field.text = rest ?? "";
                 break;
             case "tap":
-                var xy = (line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries)).Skip(1).Select(Number).ToArray();
-                if (xy.Length != 2 || xy.Any(float.IsNaN)) { Console.WriteLine("error: tap X Y"); return; }
+                var xy = new[] { arg1, rest }.Select(Number).ToArray();
+                if (xy.Any(float.IsNaN)) { Console.WriteLine("error: tap X Y"); return; }
                 Engine.Tap(xy[0], xy[1]);
                 break;
             case "key":
@@ -74,7 +74,7 @@ public static class Commands
         }
         Engine.Pressed();
         try { method.Invoke(component, args); }
-        catch (TargetInvocationException e) { Engine.Exceptions.Add(e.InnerException); Console.WriteLine("exception: " + e.InnerException); }
+        catch (TargetInvocationException e) { Engine.Report(e.InnerException); }
     }
 
     /// <summary>Every active object, indented under its parent, with its text, sprite or value.</summary>

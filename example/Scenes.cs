@@ -39,17 +39,13 @@ public static class Scenes
         var go = new GameObject(name) { tag = tag };
         go.transform.position = new Vector3(x, y);
         if (parent != null) go.transform.SetParent(parent.transform);
-        if (parent == null || !Engine.IsPrefab(parent.transform.root.gameObject)) built.Add(go);
+        built.Add(go);
         return go;
     }
 
     static T Add<T>(GameObject go) where T : Component { return go.AddComponent<T>(); }
 
-    static GameObject Prefab(GameObject go)
-    {
-        built.Add(go);
-        return Engine.AsPrefab(go);
-    }
+    static GameObject Prefab(GameObject go) { return Engine.AsPrefab(go); }
 
     static BoxCollider2D Box(GameObject go, float w = 1, float h = 1, bool trigger = false)
     {
@@ -82,7 +78,7 @@ public static class Scenes
         foreach (var mb in go.GetComponents<MonoBehaviour>())
             foreach (var f in mb.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
             {
-                if (f.GetValue(mb) != null && !(f.GetValue(mb) is UnityEngine.Object o && o == null)) continue;
+                if (f.GetValue(mb) != null) continue;
                 var t = f.FieldType;
                 object value = null;
                 if (t == typeof(Sprite)) value = new Sprite { name = f.Name };
@@ -215,8 +211,9 @@ public static class Scenes
         Box(kitty);
         Add<SkeletonAnimation>(kitty).startingAnimation = "jump";
         Add<LandarexPlayerPogo>(kitty).effectBlood = Prefab(Obj("effectBlood"));
-        Box(Obj("Head", kitty, y: 0.5f), 0.5f, 0.5f, true);
-        Add<HeadPogo>(kitty.transform.GetChild(0).gameObject);
+        var head = Obj("Head", kitty, y: 0.5f);
+        Box(head, 0.5f, 0.5f, true);
+        Add<HeadPogo>(head);
         Box(Obj("ground", tag: "ground", y: -3), 40);
         Box(Obj("goal", tag: "win", x: 30), 1, 2, true);
         Add<SoundKittyPogoManager>(Obj("SoundKittyPogoManager"));

@@ -8,12 +8,11 @@ public static class AppLovin
     public static bool preloaded = true;
     public static bool bannerShown;
     public static int interstitialsShown;
-    public static string sdkKey, listener;
     public static readonly List<string> events = new List<string>();
 
-    public static void SetSdkKey(string key) { sdkKey = key; }
+    public static void SetSdkKey(string key) { }
     public static void InitializeSdk() { Console.WriteLine("applovin: initialized"); }
-    public static void SetUnityAdListener(string gameObjectName) { listener = gameObjectName; }
+    public static void SetUnityAdListener(string gameObjectName) { }
     public static void TrackEvent(string eventName, IDictionary<string, string> parameters)
     {
         events.Add(eventName);
@@ -31,7 +30,7 @@ public static class AppLovin
     /// <summary>Back to a fresh SDK (for tests).</summary>
     public static void Reset()
     {
-        preloaded = true; bannerShown = false; interstitialsShown = 0; sdkKey = listener = null;
+        preloaded = true; bannerShown = false; interstitialsShown = 0;
         events.Clear();
     }
 }

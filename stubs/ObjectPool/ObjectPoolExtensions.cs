@@ -40,7 +40,4 @@ public static class ObjectPoolExtensions
     }
 
     public static void Recycle(this Transform obj) { Recycle(obj.gameObject); }
-
-    /// <summary>Objects kept for a prefab, inactive until spawned again.</summary>
-    public static int CountKept(GameObject prefab) { return kept.TryGetValue(prefab, out var l) ? l.Count : 0; }
 }

@@ -4,13 +4,13 @@ using System.Collections.Generic;
 
 namespace PlayFab.ClientModels
 {
-    public class LoginResult { public string PlayFabId; public bool NewlyCreated; }
+    public class LoginResult { public bool NewlyCreated; }
     public class LoginWithAndroidDeviceIDRequest { public string AndroidDeviceId; public bool? CreateAccount; }
     public class LoginWithCustomIDRequest { public string CustomId; public bool? CreateAccount; }
-    public class RegisterPlayFabUserRequest { public string Username, Email, Password; }
-    public class RegisterPlayFabUserResult { public string PlayFabId, Username; }
+    public class RegisterPlayFabUserRequest { public string Username; }
+    public class RegisterPlayFabUserResult { }
     public class AddUsernamePasswordRequest { public string Username, Email, Password; }
-    public class AddUsernamePasswordResult { public string Username; }
+    public class AddUsernamePasswordResult { }
     public class UpdateUserTitleDisplayNameRequest { public string DisplayName; }
     public class UpdateUserTitleDisplayNameResult { public string DisplayName; }
     public class StatisticUpdate { public string StatisticName; public int Value; }
@@ -20,8 +20,8 @@ namespace PlayFab.ClientModels
     public class GetPlayerStatisticsRequest { }
     public class GetPlayerStatisticsResult { public List<StatisticValue> Statistics; }
     public class GetLeaderboardRequest { public string StatisticName; public int StartPosition; public int? MaxResultsCount; }
-    public class PlayerLeaderboardEntry { public string PlayFabId, DisplayName; public int StatValue, Position; }
+    public class PlayerLeaderboardEntry { public string DisplayName; public int StatValue, Position; }
     public class GetLeaderboardResult { public List<PlayerLeaderboardEntry> Leaderboard; }
     public class ExecuteCloudScriptRequest { public string FunctionName; public object FunctionParameter; public bool? GeneratePlayStreamEvent; }
-    public class ExecuteCloudScriptResult { public string FunctionName; public object FunctionResult; }
+    public class ExecuteCloudScriptResult { public object FunctionResult; }
 }

@@ -23,7 +23,7 @@ namespace PlayFab
     {
         class Account
         {
-            public string Id, DeviceId, CustomId, Username, Email, Password, DisplayName;
+            public string DeviceId, CustomId, Username, Email, Password, DisplayName;
             public readonly Dictionary<string, int> Stats = new Dictionary<string, int>();
         }
 
@@ -32,6 +32,13 @@ namespace PlayFab
 
         /// <summary>An empty title server, nobody logged in (for tests).</summary>
         public static void ResetServer() { accounts.Clear(); player = null; PlayFabSettings.TitleId = null; }
+
+        static Account NewAccount()
+        {
+            var account = new Account();
+            accounts.Add(account);
+            return account;
+        }
 
         static void Fail(string api, string message, Action<PlayFabError> onError)
         {
@@ -51,13 +58,12 @@ namespace PlayFab
             if (account == null)
             {
                 if (!create) { Fail(api, "User not found", onError); return; }
-                account = new Account { Id = (accounts.Count + 1).ToString("X16") };
+                account = NewAccount();
                 fill(account);
-                accounts.Add(account);
                 created = true;
             }
             player = account;
-            onSuccess?.Invoke(new LoginResult { PlayFabId = account.Id, NewlyCreated = created });
+            onSuccess?.Invoke(new LoginResult { NewlyCreated = created });
         }
 
         public static void LoginWithAndroidDeviceID(LoginWithAndroidDeviceIDRequest request, Action<LoginResult> onSuccess, Action<PlayFabError> onError)
@@ -77,9 +83,9 @@ namespace PlayFab
             const string api = "RegisterPlayFabUser";
             if (string.IsNullOrEmpty(request.Username)) { Fail(api, "Username is required", onError); return; }
             if (accounts.Any(a => a.Username == request.Username)) { Fail(api, "Username not available", onError); return; }
-            player = new Account { Id = (accounts.Count + 1).ToString("X16"), Username = request.Username, Email = request.Email, Password = request.Password };
-            accounts.Add(player);
-            onSuccess?.Invoke(new RegisterPlayFabUserResult { PlayFabId = player.Id, Username = player.Username });
+            player = NewAccount();
+            player.Username = request.Username;
+            onSuccess?.Invoke(new RegisterPlayFabUserResult());
         }
 
         public static void AddUsernamePassword(AddUsernamePasswordRequest request, Action<AddUsernamePasswordResult> onSuccess, Action<PlayFabError> onError)
@@ -89,7 +95,7 @@ namespace PlayFab
             if (string.IsNullOrEmpty(request.Username) || string.IsNullOrEmpty(request.Password)) { Fail(api, "Username and password are required", onError); return; }
             if (accounts.Any(a => a != player && a.Username == request.Username)) { Fail(api, "Username not available", onError); return; }
             player.Username = request.Username; player.Email = request.Email; player.Password = request.Password;
-            onSuccess?.Invoke(new AddUsernamePasswordResult { Username = request.Username });
+            onSuccess?.Invoke(new AddUsernamePasswordResult());
         }
 
         public static void UpdateUserTitleDisplayName(UpdateUserTitleDisplayNameRequest request, Action<UpdateUserTitleDisplayNameResult> onSuccess, Action<PlayFabError> onError)
@@ -123,7 +129,7 @@ namespace PlayFab
             if (!LoggedIn("GetLeaderboard", onError)) return;
             var rows = accounts.Where(a => a.Stats.ContainsKey(request.StatisticName))
                 .OrderByDescending(a => a.Stats[request.StatisticName])
-                .Select((a, i) => new PlayerLeaderboardEntry { PlayFabId = a.Id, DisplayName = a.DisplayName, StatValue = a.Stats[request.StatisticName], Position = i })
+                .Select((a, i) => new PlayerLeaderboardEntry { DisplayName = a.DisplayName, StatValue = a.Stats[request.StatisticName], Position = i })
                 .Skip(request.StartPosition).Take(request.MaxResultsCount ?? 100).ToList();
             onSuccess?.Invoke(new GetLeaderboardResult { Leaderboard = rows });
         }
@@ -132,7 +138,7 @@ namespace PlayFab
         {
             if (!LoggedIn("ExecuteCloudScript", onError)) return;
             var answer = new Json.JsonObject { ["messageValue"] = request.FunctionName + " " + Json.JsonWrapper.SerializeObject(request.FunctionParameter) };
-            onSuccess?.Invoke(new ExecuteCloudScriptResult { FunctionName = request.FunctionName, FunctionResult = answer });
+            onSuccess?.Invoke(new ExecuteCloudScriptResult { FunctionResult = answer });
         }
     }
 }

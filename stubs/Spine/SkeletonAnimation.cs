@@ -7,7 +7,6 @@ namespace Spine
     public class TrackEntry
     {
         internal string animation;
-        public bool Loop { get; internal set; }
         public override string ToString() { return animation; }
     }
 
@@ -16,7 +15,7 @@ namespace Spine
         readonly System.Collections.Generic.Dictionary<int, TrackEntry> tracks = new System.Collections.Generic.Dictionary<int, TrackEntry>();
         public TrackEntry SetAnimation(int trackIndex, string animationName, bool loop)
         {
-            return tracks[trackIndex] = new TrackEntry { animation = animationName, Loop = loop };
+            return tracks[trackIndex] = new TrackEntry { animation = animationName };
         }
         public TrackEntry GetCurrent(int trackIndex) { return tracks.TryGetValue(trackIndex, out var t) ? t : null; }
     }

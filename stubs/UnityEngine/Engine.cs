@@ -43,7 +43,7 @@ namespace UnityEngine
         public static void Reset()
         {
             foreach (var go in objects.ToList()) Kill(go);
-            objects.Clear(); coroutines.Clear(); timers.Clear(); destroyQueue.Clear(); Exceptions.Clear();
+            coroutines.Clear(); timers.Clear(); destroyQueue.Clear(); Exceptions.Clear();
             PlayerPrefs.DeleteAll();
             Time.timeScale = 1; Time.deltaTime = FrameTime; time = 0; frame = 0;
             pendingScene = null; ActiveScene = null; loading = false;
@@ -56,7 +56,7 @@ namespace UnityEngine
         /// <summary>The active objects of the scene, in the order they were made.</summary>
         public static List<GameObject> Live() { return objects.Where(g => g.activeInHierarchy).ToList(); }
         public static bool IsPrefab(GameObject go) { return go.prefab; }
-        public static IEnumerable<GameObject> Roots() { return objects.Where(g => !g.destroyed && !g.prefab && g.transform.parent == null).ToList(); }
+        public static IEnumerable<GameObject> Roots() { return objects.Where(g => g.transform.parent == null).ToList(); }
 
         /// <summary>The first active object of the scene with that name.</summary>
         public static GameObject Find(string name) { return Live().FirstOrDefault(g => g.name == name); }
@@ -79,15 +79,12 @@ namespace UnityEngine
             var build = Scenes(name);
             if (build == null) { Console.WriteLine("error: no scene named " + name); return; }
             foreach (var go in objects.Where(g => g.transform.parent == null && !g.keep).ToList()) Kill(go);
-            coroutines.RemoveAll(c => c.owner.destroyed);
             Console.WriteLine("scene: " + name);
             ActiveScene = name;
             loading = true;
             try { build(); }
             finally { loading = false; }
-            foreach (var go in objects.ToList())
-                if (go.activeInHierarchy)
-                    foreach (var mb in go.components.OfType<MonoBehaviour>().ToList()) Wake(mb);
+            WakeAll(Live());
             FlushDestroyed();
         }
 
@@ -148,19 +145,22 @@ namespace UnityEngine
             if (mb.enabled && !mb.destroyed && mb.gameObject.activeInHierarchy) Send(mb, "OnEnable");
         }
 
+        static void WakeAll(IEnumerable<GameObject> gos)
+        {
+            foreach (var g in gos.ToList())
+                foreach (var mb in g.components.OfType<MonoBehaviour>().ToList()) Wake(mb);
+        }
+
+        /// <summary>Wakes, or disables and stops, the behaviours of the object and of its children active themselves.</summary>
         internal static void ActiveChanged(GameObject go, bool nowActive)
         {
             if (loading || go.prefab) return;
-            foreach (var child in Subtree(go).Where(g => g.activeSelf).ToList())
-                foreach (var mb in child.components.OfType<MonoBehaviour>().ToList())
-                {
-                    if (nowActive) Wake(mb);
-                    else
-                    {
-                        if (mb.enabled) Send(mb, "OnDisable");
-                        coroutines.RemoveAll(c => c.owner == (object)mb);
-                    }
-                }
+            if (nowActive) { WakeAll(Subtree(go)); return; }
+            foreach (var mb in Subtree(go).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList())
+            {
+                if (mb.enabled) Send(mb, "OnDisable");
+                coroutines.RemoveAll(c => c.owner == (object)mb);
+            }
         }
 
         static IEnumerable<GameObject> Subtree(GameObject go)
@@ -190,7 +190,7 @@ namespace UnityEngine
             catch (TargetInvocationException e) { Report(e.InnerException); }
         }
 
-        static void Report(Exception e)
+        public static void Report(Exception e)
         {
             Exceptions.Add(e);
             Console.WriteLine("exception: " + e.GetType().Name + ": " + e.Message + " " + e.StackTrace?.Split('\n').FirstOrDefault()?.Trim());
@@ -240,9 +240,7 @@ namespace UnityEngine
                     f.SetValue(pair.Value, Serializer.Remap(f.GetValue(pair.Key), map));
             if (parent != null) copy.transform.SetParentRaw(parent);
             if (position.HasValue) { copy.transform.position = position.Value; copy.transform.rotation = rotation; }
-            if (!loading && copy.activeInHierarchy)
-                foreach (var g in Subtree(copy).ToList())
-                    foreach (var mb in g.components.OfType<MonoBehaviour>().ToList()) Wake(mb);
+            if (!loading && copy.activeInHierarchy) WakeAll(Subtree(copy));
             return original is GameObject ? (T)(Object)copy : (T)map[original];
         }
 

@@ -56,7 +56,6 @@ namespace UnityEngine
         public Transform transform { get; }
         public GameObject gameObject { get { return this; } }
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -101,7 +100,6 @@ namespace UnityEngine
             return default(T);
         }
         public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
-        public Component GetComponent(Type type) { return components.FirstOrDefault(type.IsInstanceOfType); }
 
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {

@@ -11,10 +11,9 @@ namespace UnityEngine
     {
         public static float timeScale = 1;
         public static float deltaTime = Engine.FrameTime;
-        public static float time { get { return (float)Engine.time; } }
     }
 
-    public enum KeyCode { None, Escape, R, Space, Return }
+    public enum KeyCode { Escape, R }
 
     public static class Input
     {
@@ -69,7 +68,7 @@ namespace UnityEngine
         }
     }
 
-    public enum ScreenOrientation { Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
+    public enum ScreenOrientation { Portrait, LandscapeLeft }
 
     public static class Screen
     {
@@ -163,9 +162,8 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
-        public string state = "";
-        public void Play(string stateName) { state = stateName; }
-        public void Play(int stateNameHash) { state = stateNameHash.ToString(); }
+        public void Play(string stateName) { }
+        public void Play(int stateNameHash) { }
     }
 
     public class AudioSource : Behaviour
