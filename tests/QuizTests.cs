@@ -38,6 +38,7 @@ public class QuizTests : TestBase
             var wrong = FirstIsRight() ? quiz.txtDapAn2.text : quiz.txtDapAn1.text;
             Assert.Equal(entry.DapAn1, right);
             Assert.Equal(entry.DapAn2, wrong);
+            Assert.Equal(entry.Img, quiz.imgIcon.sprite.name);
             Run("call QuickEnglishGameControler.CallInitGame");
         }
     }
