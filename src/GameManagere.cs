@@ -152,7 +152,7 @@ public class GameManagere : MonoBehaviour
     }
     void Update()
     {
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             Time.timeScale = 1f;
             ProCamera2DTransitionsFX.Instance.TransitionExit();
@@ -174,7 +174,8 @@ public class GameManagere : MonoBehaviour
             }
         }
         // Clicks over UI elements are ignored, so button presses never select a tile underneath.
-        if (IsPlaying && !EventSystem.current.IsPointerOverGameObject())
+        // A paused game (timeScale 0) stays paused until its panel's button resumes it.
+        if (IsPlaying && Time.timeScale > 0 && !EventSystem.current.IsPointerOverGameObject())
         {
             Time.timeScale = 1;
 
@@ -614,7 +615,10 @@ public class GameManagere : MonoBehaviour
         {
             chekwinn = true;
             IsPlaying = false;
-            scSound.PlayOneShot(clipWin);
+            if (PlayerPrefs.GetInt("Soundgame") == 0)
+            {
+                scSound.PlayOneShot(clipWin);
+            }
             PanelBGWin.SetActive(true);
             panelOverGame.SetActive(false);
             Debug.Log("numItem = " + NumItem);
@@ -1317,7 +1321,7 @@ public class GameManagere : MonoBehaviour
     {
         NumItem = 0;
         NumRow = PlayerPrefs.GetInt("nrow");
-        NumRow = PlayerPrefs.GetInt("ncoll");
+        NumColl = PlayerPrefs.GetInt("ncoll");
         score = PlayerPrefs.GetInt("score");
         labelScore.text = score + "";
         TimeBar.value = PlayerPrefs.GetFloat("timer");
@@ -1332,6 +1336,7 @@ public class GameManagere : MonoBehaviour
         lbLive.text = live.ToString();
         MoveType = Level % 9;
         SetMapInfor();
+        CountTime = PlayerPrefs.GetFloat("countimer");
         IsPlaying = true;
        
         RecycleAllItem();

@@ -102,12 +102,12 @@ public class KittyPogoControler : SingletonControler<KittyPogoControler>
             panelLeaderBoard.SetActive(true);
             GetAllLeaderBoard();
             // The game is frozen while the leaderboard is open. Closing it through btnCloseLeader
-            // hides the panel without removing the rows.
+            // hides the panel and removes the rows.
             Time.timeScale = 0;
         });
         btnCloseLeader.onClick.AddListener(delegate
         {
-            panelLeaderBoard.SetActive(false);
+            CloseLeaderBoard();
             Time.timeScale = 1;
         });
         AdsControler.adsInstance.HideApplovinBanner();
@@ -167,8 +167,7 @@ public class KittyPogoControler : SingletonControler<KittyPogoControler>
     void OnGetLeaderBoard(GetLeaderboardResult result)
     {
 
-        // Appends rows. Only CloseLeaderBoard clears them, so without it the rows pile up on each
-        // open.
+        // Appends rows. CloseLeaderBoard, which btnCloseLeader calls, clears them.
         foreach (PlayerLeaderboardEntry i in result.Leaderboard)
         {
             GameObject newtext = Instantiate(listingObj, Content);

@@ -47,6 +47,8 @@ public class ListControl : MonoBehaviour
     }
      private void GetButton(){
         GameObject[] objs = GameObject.FindGameObjectsWithTag("Item");
+        // Sorted by name, so each button stands at the index its name gives in doSomeThing.
+        System.Array.Sort(objs, (a, b) => int.Parse(a.name).CompareTo(int.Parse(b.name)));
         
         for(int i =0 ; i < objs.Length ; i++){
             lstButton.Add(objs[i].GetComponent<Button>());
@@ -65,8 +67,8 @@ public class ListControl : MonoBehaviour
         // integer within both lists.
         string name =EventSystem.current.currentSelectedGameObject.name;
        
-        // The first tap records and reveals one icon, and the second tap compares. After both
-        // flags are set, further taps match neither branch.
+        // The first tap records and reveals one icon, and the second tap compares and clears both
+        // flags, so the next tap starts a new pair.
         if( firstClick == false){
             firstClick = true;
             firstIndex = int.Parse(EventSystem.current.currentSelectedGameObject.name);
@@ -94,6 +96,8 @@ public class ListControl : MonoBehaviour
             else {
                 Debug.Log("hai hinh khac nhau ...." );
             }
+            firstClick = false;
+            secondClick = false;
             
         }
 

@@ -40,7 +40,7 @@ public class MyLightning : MonoBehaviour
         // ±0.15. This is redrawn every frame.
         Num = (int)(Vector2.Distance(StartPos, EndPos) / 0.087f);
 
-        Distance = (EndPos - StartPos) / Num;
+        Distance = (EndPos - StartPos) / (Num - 1);
         count = 0;
         Line.SetVertexCount(Num);
         Line.SetPosition(0, StartPos);

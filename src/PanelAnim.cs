@@ -32,6 +32,8 @@ public class PanelAnim : MonoBehaviour
     }
     public void btnResume(){
         animPause.Play("PanelPauseUp");
+        // A pause pressed less than a second ago must not stop time after this resume.
+        StopAllCoroutines();
         Time.timeScale = 1;
            
     }

@@ -35,7 +35,7 @@ public class PlayFabControler : MonoBehaviour {
 	}
 
 	void Start () {
-		inputName.text = "";
+		inputName.text = PlayerPrefs.GetString ("nameuser");
 		// Login is saved as 1 after a successful login, so the name panel shows only until the
 		// first one.
 		if (PlayerPrefs.GetInt ("Login") == 1) {
@@ -61,8 +61,8 @@ public class PlayFabControler : MonoBehaviour {
 		Debug.Log("Login Thank Cong");
 		panelLogin.SetActive (false);
 		PlayerPrefs.SetInt ("Login", 1);
-		// Saves the current input text. Start cleared it, so a login not started from
-		// btnCreateName stores and uploads an empty name.
+		// Saves the current input text. Start fills it with the saved name, so a returning
+		// player's name is kept and uploaded again.
 		PlayerPrefs.SetString ("nameuser", inputName.text);
 		UpdateName ();
 

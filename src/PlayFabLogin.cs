@@ -24,9 +24,8 @@ public class PlayFabLogin : MonoBehaviour {
 		if (PlayerPrefs.HasKey ("email")) {
 			userEmail = PlayerPrefs.GetString ("email");
 			PlayerPrefs.DeleteKey ("pass");
-			// CustomId is the fixed string "Userdemo" on every device; the saved email only
-			// selects this path.
-			var request = new LoginWithCustomIDRequest { CustomId = "Userdemo", CreateAccount = true};
+			// CustomId is this device's id; the saved email only selects this path.
+			var request = new LoginWithCustomIDRequest { CustomId = deviceID, CreateAccount = true};
 			PlayFabClientAPI.LoginWithCustomID(request, OnLoginSuccess, OnLoginFailure);
 		} else {
 			// CreateAccount is not set, so this only signs in a device already linked to an

@@ -48,8 +48,8 @@ public class QuickEnglishGameControler : MonoBehaviour {
 	public AudioClip clipScore;
 	public AudioClip clipFail;
 	/// <summary>
-	/// Set only by a wrong answer. It stops Update's time-out check from firing on top of GAME
-	/// OVER, and is reset in Start and btnTryGame.
+	/// Set by a wrong answer or a time out. It stops Update's time-out check from firing on top
+	/// of GAME OVER or again after TIME OUT, and is reset in Start and btnTryGame.
 	/// </summary>
 	public bool isFail = false;
 
@@ -101,11 +101,12 @@ public class QuickEnglishGameControler : MonoBehaviour {
 		}
 		// This check runs whether or not the timer is active, so the slider's starting value in
 		// the scene must be above zero or the first frame ends the game. Setting timeScale to 0
-		// does not stop Update, so after a time out this block runs again every frame; repeating
-		// the same calls and text changes has no further effect. After a wrong answer the timer
-		// can keep draining to zero, and isFail stops TIME OUT from replacing the GAME OVER text
-		// then.
+		// does not stop Update, so isFail is set here to end the run once and send its
+		// statistics once. After a wrong answer the timer can keep draining to zero, and isFail
+		// stops TIME OUT from replacing the GAME OVER text then.
 		if(sliderTimer.value<=0f&&isFail==false){
+			isFail = true;
+			PlayFabControler.PFC.SetStats ();
 			Time.timeScale = 0f;
 			soundOver.SetActive (true);
 			PanelOver.SetActive (true);
@@ -513,7 +514,7 @@ public class QuickEnglishGameControler : MonoBehaviour {
 			Img="math21",
 		});
 		lstInfor.Add (new Infor {
-			DapAn1 = "sideboard",
+			DapAn1 = "painting",
 			DapAn2 = "paper",	
 			Img="painting",
 		});
@@ -4044,8 +4045,7 @@ public class QuickEnglishGameControler : MonoBehaviour {
 			PanelOver.SetActive (true);
 			txtOver.text = "GAME OVER";
 			AdsControler.adsInstance.ShowApplovinAds (3);
-			// SetStats is called only from the two wrong-answer branches. A time out in Update
-			// calls neither it nor this ad.
+			// A time out in Update sends the statistics too, but shows no ad.
 			PlayFabControler.PFC.SetStats ();
 			// Set last. It freezes scaled time until btnTryGame, btnMenu or a new Start sets it
 			// back to 1, while Update keeps running every frame.

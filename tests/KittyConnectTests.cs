@@ -177,7 +177,7 @@ public class KittyConnectTests : TestBase
     [Fact]
     public void PauseAddTimeQuitAndContinue()
     {
-        Run("call GameManagere.btnPausegame");
+        Run("call GameManagere.btnPausegame", "tap 0 0");
         Assert.True(game.panelPausegame.activeSelf);
         Assert.Equal(0, Time.timeScale);
         Run("call GameManagere.btnContinue");
@@ -229,6 +229,8 @@ public class KittyConnectTests : TestBase
         Run("wait 1");
         Assert.Equal(0, Time.timeScale);
         Run("call PanelAnim.btnResume");
+        Assert.Equal(1, Time.timeScale);
+        Run("call PanelAnim.btnPause", "wait 0.5", "call PanelAnim.btnResume", "wait 1");
         Assert.Equal(1, Time.timeScale);
         Run("key Escape", "wait 0.6");
         Assert.Equal("catalog", Engine.ActiveScene);

@@ -92,5 +92,7 @@ public class KittyPogoTests : TestBase
         Run("click btnCloseLeader");
         Assert.False(Game().panelLeaderBoard.activeSelf);
         Assert.Equal(1, Time.timeScale);
+        Run("click btnLeader");
+        Assert.Equal(1, Game().Content.childCount);
     }
 }

@@ -91,6 +91,9 @@ public class MenuTests : TestBase
         Assert.Equal("Name is not null", Find<PlayFabControler>().txtNote.text);
         Run("type inputName Tom", "call PlayFabControler.btnCreateName");
         Assert.Equal("Tom", PlayerPrefs.GetString("nameuser"));
+        Object.Destroy(PlayFabControler.PFC.gameObject);
+        Run("wait 0.1", "load menu");
+        Assert.Equal("Tom", PlayerPrefs.GetString("nameuser"));
         PlayerPrefs.SetInt("HightscorekittyJump", 3);
         Run("call PlayFabControler.SetStats");
         Open("kittyjump");

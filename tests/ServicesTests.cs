@@ -1,3 +1,4 @@
+using System.Linq;
 using PlayFab;
 using PlayFab.ClientModels;
 using UnityEngine;
@@ -100,6 +101,9 @@ public class ServicesTests : TestBase
         PlayFabClientAPI.ResetServer();
         Run("load login");
         Assert.False(Find<PlayFabLogin>().panelLogin.activeSelf);
+        bool own = false;
+        PlayFabClientAPI.LoginWithCustomID(new LoginWithCustomIDRequest { CustomId = SystemInfo.deviceUniqueIdentifier }, r => own = true, null);
+        Assert.True(own);
     }
 
     [Fact]
@@ -114,7 +118,22 @@ public class ServicesTests : TestBase
         Run("click 4");
         Assert.Equal("icon2", list.lstButton[4].image.sprite.name);
         Assert.Contains("hai hinh giong nhau", Printed());
+        Run("click 0", "click 3");
+        Assert.Contains("hai hinh giong nhau", Printed());
         Run("load kittymemory", "click 2", "click 2");
         Assert.Contains("hai hinh khac nhau", Printed());
+    }
+
+    [Fact]
+    public void PairsGameRevealsTheTappedCardWhateverOrderTheyAreFoundIn()
+    {
+        Engine.Scenes = name => name != "kittymemory" ? Scenes.Builder(name) : () =>
+        {
+            Scenes.Builder(name)();
+            var cards = Engine.Live().Where(g => g.tag == "Item").ToList();
+            for (int i = 0; i < cards.Count; i++) cards[i].name = (cards.Count - 1 - i).ToString();
+        };
+        Run("load kittymemory", "click 1");
+        Assert.NotNull(Obj("1").GetComponent<UnityEngine.UI.Image>().sprite);
     }
 }

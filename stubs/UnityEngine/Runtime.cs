@@ -22,6 +22,8 @@ namespace UnityEngine
         public static Vector3 mousePosition;
         public static bool GetMouseButtonDown(int button) { return button == 0 && tap; }
         public static bool GetKey(KeyCode key) { return keys.Contains(key); }
+        /// <summary>A key is held for one frame here, so that frame is the one it goes down.</summary>
+        public static bool GetKeyDown(KeyCode key) { return keys.Contains(key); }
         internal static void Clear() { tap = false; keys.Clear(); }
     }
 
