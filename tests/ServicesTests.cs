@@ -1,4 +1,3 @@
-using System.Linq;
 using PlayFab;
 using PlayFab.ClientModels;
 using UnityEngine;
@@ -130,8 +129,8 @@ public class ServicesTests : TestBase
         Engine.Scenes = name => name != "kittymemory" ? Scenes.Builder(name) : () =>
         {
             Scenes.Builder(name)();
-            var cards = Engine.Live().Where(g => g.tag == "Item").ToList();
-            for (int i = 0; i < cards.Count; i++) cards[i].name = (cards.Count - 1 - i).ToString();
+            var cards = GameObject.FindGameObjectsWithTag("Item");
+            for (int i = 0; i < cards.Length; i++) cards[i].name = (cards.Length - 1 - i).ToString();
         };
         Run("load kittymemory", "click 1");
         Assert.NotNull(Obj("1").GetComponent<UnityEngine.UI.Image>().sprite);
