@@ -33,7 +33,7 @@ public class GameControler : SingletonControler<GameControler>
         // Resets timeScale in case the scene was loaded while paused.
         Time.timeScale = 1;
         txtScore.text = 0.ToString();
-        txtCoin.text = PlayerPrefs.GetInt("coinkittyjump").ToString(); ;
+        txtCoin.text = PlayerPrefs.GetInt("coinkittyjump").ToString();
         txtScoreOver.text = 0.ToString();
         txtHightScore.text = PlayerPrefs.GetInt("HightscorekittyJump").ToString();
 	    AdsControler.adsInstance.HideApplovinBanner();
@@ -145,8 +145,7 @@ public class GameControler : SingletonControler<GameControler>
                 {
                     Debug.Log("The ad was successfully shown.");
                     panelRewarded.SetActive(true);
-                    int a = PlayerPrefs.GetInt("coinkittyjump") + 100;
-                    PlayerPrefs.SetInt("coinkittyjump", a);
+                    PlayerPrefs.SetInt("coinkittyjump", PlayerPrefs.GetInt("coinkittyjump") + 100);
                     txtCoin.text = PlayerPrefs.GetInt("coinkittyjump").ToString();
                     break;
                 }

@@ -219,7 +219,7 @@ public class GameManagere : MonoBehaviour
 
                             if (CheckTwoPoint(SelectedItem1.P, SelectedItem2.P, true))
                             {
-                                score = score += 10;
+                                score += 10;
                                 labelScore.text = score + "";
                                 NumItem -= 2;
                                 // The line is drawn before the tiles are eaten and their slots
@@ -658,8 +658,7 @@ public class GameManagere : MonoBehaviour
         else
         {
             Time.timeScale = 1;
-            int RandomTime = Random.Range(120, 170);
-            CountTime =  RandomTime;
+            CountTime = Random.Range(120, 170);
             timeValue.text = " / " + CountTime.ToString();
             TimeBar.maxValue = CountTime;
             NumRow = 14;
@@ -1058,9 +1057,7 @@ public class GameManagere : MonoBehaviour
     {
         for (int i = 0; i < Points.Count - 1; i++)
         {
-            GameObject Linee = ObjectPoolExtensions.Spawn(LightPrefab);
-            MyLightning myLightning = Linee.GetComponent<MyLightning>();
-            myLightning.SetLine(3, new Vector3(Points[i].Col * _itemSizeX, -Points[i].Row * _itemSizeY) - _center,
+            ObjectPoolExtensions.Spawn(LightPrefab).GetComponent<MyLightning>().SetLine(3, new Vector3(Points[i].Col * _itemSizeX, -Points[i].Row * _itemSizeY) - _center,
                 new Vector3(Points[i + 1].Col * _itemSizeX, -Points[i + 1].Row * _itemSizeY) - _center);
         }
     }
@@ -1228,7 +1225,7 @@ public class GameManagere : MonoBehaviour
                 Debug.Log("The ad was successfully shown.");
                 // Random.Range with ints excludes the max, so rate is 0 or 1. That is a 50/50
                 // split between +2 stars and +2 lives.
-                int rate = UnityEngine.Random.Range(0, 2);
+                int rate = Random.Range(0, 2);
                 if (rate == 0)
                 {
                     star += 2;
@@ -1325,7 +1322,7 @@ public class GameManagere : MonoBehaviour
         score = PlayerPrefs.GetInt("score");
         labelScore.text = score + "";
         TimeBar.value = PlayerPrefs.GetFloat("timer");
-        Level = (PlayerPrefs.GetInt("curLevel", Level));
+        Level = PlayerPrefs.GetInt("curLevel", Level);
         levelView.text = "LV " + (Level + 1);
         string[] matrixData = PlayerPrefs.GetString("matrix").Split(',');
         NumSearch = PlayerPrefs.GetInt("nSearch");
@@ -1356,8 +1353,7 @@ public class GameManagere : MonoBehaviour
                 {
                    
                     NumItem++;
-                    GameObject obj = ObjectPoolExtensions.Spawn(ItemPrefab, Contain);
-                    Item Item = obj.GetComponent<Item>();
+                    Item Item = ObjectPoolExtensions.Spawn(ItemPrefab, Contain).GetComponent<Item>();
                     Items[i, j] = Item;
                     Item.P.Row = i;
                     Item.P.Col = j;

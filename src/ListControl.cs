@@ -65,8 +65,6 @@ public class ListControl : MonoBehaviour
     private void doSomeThing(){
         // Each button's name is parsed as its index into lstButton and gameIcon, so it must be an
         // integer within both lists.
-        string name =EventSystem.current.currentSelectedGameObject.name;
-       
         // The first tap records and reveals one icon, and the second tap compares and clears both
         // flags, so the next tap starts a new pair.
         if( firstClick == false){

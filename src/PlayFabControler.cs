@@ -87,7 +87,7 @@ public class PlayFabControler : MonoBehaviour {
 	}
 
 	public static string ReturnDeviceID () {
-		return SystemInfo.deviceUniqueIdentifier.ToString ();
+		return SystemInfo.deviceUniqueIdentifier;
 	}
 
  	void OnDisplayName(UpdateUserTitleDisplayNameResult result){

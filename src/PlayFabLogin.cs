@@ -19,7 +19,7 @@ public class PlayFabLogin : MonoBehaviour {
 		if (string.IsNullOrEmpty(PlayFabSettings.TitleId)) {
 			PlayFabSettings.TitleId = "YOUR_TITLE_ID";
 		}
-		string deviceID = SystemInfo.deviceUniqueIdentifier.ToString ();
+		string deviceID = SystemInfo.deviceUniqueIdentifier;
 		Debug.Log("Infor Dev:" + deviceID);
 		if (PlayerPrefs.HasKey ("email")) {
 			userEmail = PlayerPrefs.GetString ("email");
@@ -112,6 +112,6 @@ public class PlayFabLogin : MonoBehaviour {
 	}
 
 	public static string ReturnDeviceID () {
-		return SystemInfo.deviceUniqueIdentifier.ToString ();
+		return SystemInfo.deviceUniqueIdentifier;
 	}
 }

@@ -3971,10 +3971,9 @@ public class QuickEnglishGameControler : MonoBehaviour {
 			rand = GetRandomInt(0,lstInfor.Count);
 			// Recorded at once so the later rounds of this pass skip it.
 			lstSave.Add (rand);
-			// Random.Range with int arguments excludes the upper bound, so a is 0 or 1, each about
-			// half the time. It decides which button gets the right answer.
-			int a = Random.Range (0, 2);
-			switch (a) {
+			// Random.Range with int arguments excludes the upper bound, so the pick is 0 or 1, each
+			// about half the time. It decides which button gets the right answer.
+			switch (Random.Range (0, 2)) {
 			case 0:
 				txtDapAn1.text = lstInfor [rand].DapAn1;
 				txtDapAn2.text = lstInfor [rand].DapAn2;
@@ -4012,13 +4011,11 @@ public class QuickEnglishGameControler : MonoBehaviour {
 	/// scans lstSave with Contains.
 	/// </summary>
 	private int GetRandomInt(int min,int max){
-		int rand = Random.Range (min, max);
-		// This local rand hides the field of the same name. The field is set only by the caller,
-		// from the return value.
-		while(lstSave.Contains(rand)){
-			rand = Random.Range (min, max);
+		int index = Random.Range (min, max);
+		while(lstSave.Contains(index)){
+			index = Random.Range (min, max);
 		}
-		return rand;
+		return index;
 	}
 	/// <summary>
 	/// Handler for the first answer button. A correct answer scores, starts the timer if it was not
@@ -4120,8 +4117,8 @@ public class QuickEnglishGameControler : MonoBehaviour {
 		// Asks for the top 50 entries, starting from first place. The statistic name is the same
 		// text as the local best-score key, but nothing in this class keeps the two in step, so
 		// renaming one does not rename the other.
-		var Request = new PlayFab.ClientModels.GetLeaderboardRequest{StartPosition=0,StatisticName="HightScorekittyEnglish",MaxResultsCount = 50};
-		PlayFab.PlayFabClientAPI.GetLeaderboard (Request, OnGetLeaderBoard, OnErrorLeaderBoard);
+		var request = new PlayFab.ClientModels.GetLeaderboardRequest{StartPosition=0,StatisticName="HightScorekittyEnglish",MaxResultsCount = 50};
+		PlayFab.PlayFabClientAPI.GetLeaderboard (request, OnGetLeaderBoard, OnErrorLeaderBoard);
 		// The panel opens at once and stays empty until OnGetLeaderBoard runs. On failure it stays
 		// empty and the error only goes to the log.
 		panelLeaderBoard.SetActive (true);
@@ -4133,7 +4130,7 @@ public class QuickEnglishGameControler : MonoBehaviour {
 	/// </summary>
 	void OnGetLeaderBoard(PlayFab.ClientModels.GetLeaderboardResult result){
 		foreach (var item in result.Leaderboard) {
-			GameObject newObj = Instantiate (listingObj,Content) as GameObject;
+			GameObject newObj = Instantiate (listingObj,Content);
 			LeaderBoardListing lst = newObj.GetComponent<LeaderBoardListing> ();
 			lst.txtName.text = item.DisplayName;
 			lst.txtScore.text = item.StatValue.ToString ();

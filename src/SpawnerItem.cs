@@ -19,11 +19,11 @@ public class SpawnerItem : SingletonControler<SpawnerItem>
         int random = Random.Range(0, 2);
         if (random == 0)
         {
-            GameObject item = Instantiate(itemObj, new Vector2(posSpawnItem.position.x, Random.Range(posSpawnItem.position.y, posSpawnItem.position.y + 2f)), transform.rotation);
+            Instantiate(itemObj, new Vector2(posSpawnItem.position.x, Random.Range(posSpawnItem.position.y, posSpawnItem.position.y + 2f)), transform.rotation);
         }
         else
         {
-            GameObject item = Instantiate(coin, new Vector2(posSpawnItem.position.x, Random.Range(posSpawnItem.position.y, posSpawnItem.position.y + 2f)), transform.rotation);
+            Instantiate(coin, new Vector2(posSpawnItem.position.x, Random.Range(posSpawnItem.position.y, posSpawnItem.position.y + 2f)), transform.rotation);
         }
     }
     public void ResetPosition()
