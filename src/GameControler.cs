@@ -181,27 +181,27 @@ public class GameControler : SingletonControler<GameControler>
         // list before the next fetch, or the entries repeat.
         foreach(PlayerLeaderboardEntry i in result.Leaderboard)
         {
-            GameObject newtext = Instantiate(listingObj, Content);
-            newtext.GetComponent<LeaderBoardListing>().txtName.text = i.DisplayName;
-            newtext.GetComponent<LeaderBoardListing>().txtScore.text = i.StatValue.ToString();
+            GameObject listing = Instantiate(listingObj, Content);
+            listing.GetComponent<LeaderBoardListing>().txtName.text = i.DisplayName;
+            listing.GetComponent<LeaderBoardListing>().txtScore.text = i.StatValue.ToString();
             // Position is zero-based, so the shown rank is Position + 1. The first three positions
             // get medal sprites.
-            newtext.GetComponent<LeaderBoardListing>().txtStt.text = (i.Position + 1).ToString();
+            listing.GetComponent<LeaderBoardListing>().txtStt.text = (i.Position + 1).ToString();
             if(i.Position == 0)
             {
-                newtext.GetComponent<LeaderBoardListing>().iconTop.sprite = Top1;
+                listing.GetComponent<LeaderBoardListing>().iconTop.sprite = Top1;
             }
             else if (i.Position == 1)
             {
-                newtext.GetComponent<LeaderBoardListing>().iconTop.sprite = Top2;
+                listing.GetComponent<LeaderBoardListing>().iconTop.sprite = Top2;
             }
             else if (i.Position == 2)
             {
-                newtext.GetComponent<LeaderBoardListing>().iconTop.sprite = Top3;
+                listing.GetComponent<LeaderBoardListing>().iconTop.sprite = Top3;
             }
             else
             {
-                newtext.GetComponent<LeaderBoardListing>().iconTop.sprite = TopOther;
+                listing.GetComponent<LeaderBoardListing>().iconTop.sprite = TopOther;
             }
         }
     }

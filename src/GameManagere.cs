@@ -73,7 +73,7 @@ public class GameManagere : MonoBehaviour
     public GameObject panelOverGame;
     public GameObject panelLoading;
     public Text scoreOverGame;
-    private bool chekwinn;
+    private bool isWin;
     public Text lbLive;
     public Text lbStar;
     public GameObject panelAddTime;
@@ -166,7 +166,7 @@ public class GameManagere : MonoBehaviour
         // reaches zero.
         if (TimeBar.value <= 0)
         {
-            if (!chekwinn)
+            if (!isWin)
             {
                 panelOverGame.SetActive(true);
                 anim.Play("PanelOverGame");
@@ -349,13 +349,13 @@ public class GameManagere : MonoBehaviour
 
             for (int j = 1; j < NumColl - 1; j++)
             {
-                Item Item = ObjectPoolExtensions.Spawn(ItemPrefab, Contain).GetComponent<Item>();
-                Items[i, j] = Item;
-                Item.P.Row = i;
-                Item.P.Col = j;
+                Item item = ObjectPoolExtensions.Spawn(ItemPrefab, Contain).GetComponent<Item>();
+                Items[i, j] = item;
+                item.P.Row = i;
+                item.P.Col = j;
                 _tempPos.x = _itemSizeX * j - _center.x;
                 _tempPos.y = -_itemSizeY * i - _center.y;
-                Item.transform.position = _tempPos;   
+                item.transform.position = _tempPos;   
 
                 int loaicon;
                 // Draws random types until one still has tiles left. The counts left always add up
@@ -366,7 +366,7 @@ public class GameManagere : MonoBehaviour
                 } while (loai[loaicon] == 0);
 
                 loai[loaicon]--;
-                Item.InitItem(loaicon);
+                item.InitItem(loaicon);
             }
         }
         // Counts only the inner cells; the border ring never holds a tile.
@@ -613,7 +613,7 @@ public class GameManagere : MonoBehaviour
     {
         if (NumItem <= 0)
         {
-            chekwinn = true;
+            isWin = true;
             IsPlaying = false;
             if (PlayerPrefs.GetInt("Soundgame") == 0)
             {
@@ -1069,7 +1069,7 @@ public class GameManagere : MonoBehaviour
         Bonus();
         CreateNewGame(false);
         PanelBGWin.SetActive(false);
-        chekwinn = false;
+        isWin = false;
         Time.timeScale = 1;
         AdsControler.adsInstance.ShowApplovinAds(1);
 
@@ -1353,15 +1353,15 @@ public class GameManagere : MonoBehaviour
                 {
                    
                     NumItem++;
-                    Item Item = ObjectPoolExtensions.Spawn(ItemPrefab, Contain).GetComponent<Item>();
-                    Items[i, j] = Item;
-                    Item.P.Row = i;
-                    Item.P.Col = j;
+                    Item item = ObjectPoolExtensions.Spawn(ItemPrefab, Contain).GetComponent<Item>();
+                    Items[i, j] = item;
+                    item.P.Row = i;
+                    item.P.Col = j;
                     _tempPos.x = _itemSizeX * j - _center.x;
                     _tempPos.y = -_itemSizeY * i - _center.y;
-                    Item.transform.position = _tempPos;
+                    item.transform.position = _tempPos;
 
-                    Item.InitItem(System.Convert.ToInt32(matrixData[i * NumColl + j]));
+                    item.InitItem(System.Convert.ToInt32(matrixData[i * NumColl + j]));
                 }
             }
         }

@@ -5,10 +5,10 @@ public class Point
 {
     public int Row;
     public int Col;
-    public Point(int row, int coll)
+    public Point(int row, int col)
     {
         Row = row;
-        Col = coll;
+        Col = col;
     }
 }
 

@@ -170,26 +170,26 @@ public class KittyPogoControler : SingletonControler<KittyPogoControler>
         // Appends rows. CloseLeaderBoard, which btnCloseLeader calls, clears them.
         foreach (PlayerLeaderboardEntry i in result.Leaderboard)
         {
-            GameObject newtext = Instantiate(listingObj, Content);
-            newtext.GetComponent<LeaderBoardListing>().txtName.text = i.DisplayName;
-            newtext.GetComponent<LeaderBoardListing>().txtScore.text = i.StatValue.ToString();
+            GameObject listing = Instantiate(listingObj, Content);
+            listing.GetComponent<LeaderBoardListing>().txtName.text = i.DisplayName;
+            listing.GetComponent<LeaderBoardListing>().txtScore.text = i.StatValue.ToString();
             // The shown rank is the zero-based Position plus 1.
-            newtext.GetComponent<LeaderBoardListing>().txtStt.text = (i.Position + 1).ToString();
+            listing.GetComponent<LeaderBoardListing>().txtStt.text = (i.Position + 1).ToString();
             if (i.Position == 0)
             {
-                newtext.GetComponent<LeaderBoardListing>().iconTop.sprite = Top1;
+                listing.GetComponent<LeaderBoardListing>().iconTop.sprite = Top1;
             }
             else if (i.Position == 1)
             {
-                newtext.GetComponent<LeaderBoardListing>().iconTop.sprite = Top2;
+                listing.GetComponent<LeaderBoardListing>().iconTop.sprite = Top2;
             }
             else if (i.Position == 2)
             {
-                newtext.GetComponent<LeaderBoardListing>().iconTop.sprite = Top3;
+                listing.GetComponent<LeaderBoardListing>().iconTop.sprite = Top3;
             }
             else
             {
-                newtext.GetComponent<LeaderBoardListing>().iconTop.sprite = TopOther;
+                listing.GetComponent<LeaderBoardListing>().iconTop.sprite = TopOther;
             }
         }
 

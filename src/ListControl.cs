@@ -14,7 +14,7 @@ public class ListControl : MonoBehaviour
     public int firstIndex;
     public int secondIndex;
     private string firstName;
-    private string seconName;
+    private string secondName;
     void Awake() {
         // Loads every sprite in the Resources folder named Icon; their order decides which icons
         // pair up.
@@ -47,7 +47,7 @@ public class ListControl : MonoBehaviour
     }
      private void GetButton(){
         GameObject[] objs = GameObject.FindGameObjectsWithTag("Item");
-        // Sorted by name, so each button stands at the index its name gives in doSomeThing.
+        // Sorted by name, so each button stands at the index its name gives in OnCardClick.
         System.Array.Sort(objs, (a, b) => int.Parse(a.name).CompareTo(int.Parse(b.name)));
         
         for(int i =0 ; i < objs.Length ; i++){
@@ -58,11 +58,11 @@ public class ListControl : MonoBehaviour
      }
     private void AddListener(){
        foreach( Button btn in lstButton){
-          btn.onClick.AddListener(doSomeThing);
+          btn.onClick.AddListener(OnCardClick);
 
        }
     }
-    private void doSomeThing(){
+    private void OnCardClick(){
         // Each button's name is parsed as its index into lstButton and gameIcon, so it must be an
         // integer within both lists.
         // The first tap records and reveals one icon, and the second tap compares and clears both
@@ -81,14 +81,14 @@ public class ListControl : MonoBehaviour
             
             secondClick = true ; 
             secondIndex = int.Parse(EventSystem.current.currentSelectedGameObject.name);
-            seconName = gameIcon[secondIndex].name;
+            secondName = gameIcon[secondIndex].name;
             lstButton[secondIndex].image.sprite = gameIcon[secondIndex];
 
-            Debug.Log("second name: " + seconName + " second Indeck : " + secondIndex);
+            Debug.Log("second name: " + secondName + " second Indeck : " + secondIndex);
 
             // Same sprite name on a different button counts as a match, so tapping one button
             // twice does not.
-            if( firstName == seconName && firstIndex != secondIndex){
+            if( firstName == secondName && firstIndex != secondIndex){
                 Debug.Log("hai hinh giong nhau" );
             }
             else {

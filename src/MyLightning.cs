@@ -9,7 +9,7 @@ public class MyLightning : MonoBehaviour
     public Vector2 StartPos, EndPos;
     public int count;
     bool _hor;
-    public void SetLine(int Num,Vector2 s, Vector2 e)
+    public void SetLine(int num,Vector2 s, Vector2 e)
     {
         // Ends more than 0.2 apart in x count as horizontal and are jittered in y; otherwise they
         // are jittered in x.
@@ -20,11 +20,11 @@ public class MyLightning : MonoBehaviour
             _hor = false;
         }
 
-        Num = (int)(Vector2.Distance(e, s) / 0.2f);
+        num = (int)(Vector2.Distance(e, s) / 0.2f);
         StartPos = s;
         EndPos = e;
 
-        Distance =( e-s )/ (Num+1);
+        Distance =( e-s )/ (num+1);
         count = 50;
         // Drawn at once so the bolt shows on its first frame, then removed after 0.2 seconds.
         Update();

@@ -84,8 +84,8 @@ public class PlayFabLogin : MonoBehaviour {
 	/// <summary>
 	/// These three setters store input values, and OnClickLogin sends whatever they last received.
 	/// </summary>
-	public void GetUserEmail (string emainIn) {
-		userEmail = emainIn;
+	public void GetUserEmail (string emailIn) {
+		userEmail = emailIn;
 	}
 
 	public void GetUserPass (string passIn) {

@@ -4131,24 +4131,24 @@ public class QuickEnglishGameControler : MonoBehaviour {
 	void OnGetLeaderBoard(PlayFab.ClientModels.GetLeaderboardResult result){
 		foreach (var item in result.Leaderboard) {
 			GameObject newObj = Instantiate (listingObj,Content);
-			LeaderBoardListing lst = newObj.GetComponent<LeaderBoardListing> ();
-			lst.txtName.text = item.DisplayName;
-			lst.txtScore.text = item.StatValue.ToString ();
+			LeaderBoardListing listing = newObj.GetComponent<LeaderBoardListing> ();
+			listing.txtName.text = item.DisplayName;
+			listing.txtScore.text = item.StatValue.ToString ();
 			// Position is zero-based: first place has Position 0, shows 1 and gets the Top1
 			// sprite. Places four and lower get TopOther.
-			lst.txtStt.text = (item.Position + 1).ToString ();
+			listing.txtStt.text = (item.Position + 1).ToString ();
 			switch (item.Position) {
 			case 0:
-				lst.iconTop.sprite = Top1;
+				listing.iconTop.sprite = Top1;
 				break;
 			case 1:
-				lst.iconTop.sprite = Top2;
+				listing.iconTop.sprite = Top2;
 				break;
 			case 2:
-				lst.iconTop.sprite = Top3;
+				listing.iconTop.sprite = Top3;
 				break;
 			default:
-				lst.iconTop.sprite = TopOther;
+				listing.iconTop.sprite = TopOther;
 				break;
 			}
 		}
