@@ -1065,6 +1065,8 @@ public class GameManagere : MonoBehaviour
 
     public void BtnNextGame()
     {
+        // A win less than a second ago must not stop time on the new level.
+        StopAllCoroutines();
         Level++;
         Bonus();
         CreateNewGame(false);

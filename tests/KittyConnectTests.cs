@@ -126,6 +126,18 @@ public class KittyConnectTests : TestBase
         Assert.InRange(game.TimeBar.maxValue, 120, 169);
         Assert.False(game.PanelBGWin.activeSelf);
         Assert.Equal(1, AppLovin.interstitialsShown);
+
+        // Next pressed before the win's freeze: the new level keeps running.
+        Board("aa");
+        Tap(At(1, 1));
+        Tap(At(1, 2));
+        Run("wait 0.6", "call GameManagere.BtnNextGame", "wait 1.5");
+        Assert.Equal(1, Time.timeScale);
+        Board("aa");
+        int score = game.score;
+        Tap(At(1, 1));
+        Tap(At(1, 2));
+        Assert.True(game.score > score);
     }
 
     [Fact]
